@@ -1,0 +1,13 @@
+namespace BravoFen.Domains.Resturant
+{
+    /// <summary>
+    /// کامنت
+    /// </summary>
+    public class ResturantComment : Entity<ResturantCategoryTab>
+    {
+        /// <summary>
+        /// Free text of the comment; null until assigned.
+        /// </summary>
+        public string Comment { get; set; }
+    }
+}

@@ -1,0 +1,10 @@
+namespace BravoFen.Helper
+{
+    /// <summary>
+    /// No members are declared.
+    /// </summary>
+    public class Delegates
+    {
+
+    }
+}

@@ -1,0 +1,31 @@
+namespace CyviTec.Model
+{
+    /// <summary>
+    /// Holds connection details either as separate parts or as one complete string. The
+    /// parameterless constructor sets the credentials to empty strings, not null.
+    /// </summary>
+    public class ConnectionString
+    {
+        public string Name { get; set; }
+        public string ProviderName { get; set; }
+        public string DataSource { get; set; }
+        public string UserId { get; set; }
+        public string Password { get; set; }
+        public string InitCatalogue { get; set; }
+        public string MetaData { get; set; }
+        public string ConType { get; set; }
+        public string AbsoluteConnection { get; set; }
+
+        public ConnectionString()
+        {
+            UserId = "";
+            Password = "";
+        }
+
+        public ConnectionString(string connectionString)
+        {
+            // Only AbsoluteConnection is set here, so all the other fields stay null.
+            AbsoluteConnection = connectionString;
+        }
+    }
+}

@@ -1,0 +1,17 @@
+namespace CyviTec.Model
+{
+    /// <summary>
+    /// Credentials and device data sent when logging in with a shared account.
+    /// </summary>
+    public class ShareLoginModel
+    {
+        public string UserName { get; set; }
+
+        public string Password { get; set; }
+
+        public string Serial { get; set; }
+        public string Hash { get; set; }
+
+        public string SoftName { get; set; }
+    }
+}
