@@ -31,6 +31,9 @@ namespace ValmeDor.Shared
         /// must not be mixed.
         /// </summary>
         [Description("حساب کاربری مالک غیر فعال شده است")]
-        AdminDeactive = 5
+        AdminDeactive = 5,
+
+        [Description("در حال بررسی")]
+        En_Progress = 6
     }
 }

@@ -24,6 +24,14 @@ namespace CyviTec.Service
         }
 
         /// <summary>
+        /// Sends every call to the given base address instead of the default one.
+        /// </summary>
+        public ToolsService(string baseUrl) : this()
+        {
+            _rest.BaseUrl = baseUrl;
+        }
+
+        /// <summary>
         /// Returns the children of a parent at the given tree level. This never throws: on any
         /// failure FetchData still holds a single placeholder item with ID 0.
         /// </summary>
@@ -33,9 +41,7 @@ namespace CyviTec.Service
             try
             {
                 string servicePath = "api/Tools/GetLocation/" + level.ToString() + "/" + parent.ToString();
-                // RunService takes the path before the base address here, while the auth-code
-                // methods below pass them the other way round.
-                Response<List<LocateView>> ser = await _rest.RunService<List<LocateView>>(RESTType.GET, servicePath, null, "http://app2.service.example/");
+                Response<JObject> ser = await _rest.RunService<JObject>(RESTType.GET, _rest.BaseUrl, servicePath, null);
                 List<LocateView> lst;
                 // StatusCode 0 means the transport call succeeded. The body is a legacy envelope
                 // whose "message" field holds the list as a JSON string, so it is parsed twice.
@@ -100,12 +106,12 @@ namespace CyviTec.Service
             try
             {
                 string servicePath = "api/Tools/GetLocation/-1/" + id.ToString();
-                Response<LocateView> ser = await _rest.RunService<LocateView>(RESTType.GET, servicePath, null, "http://app2.service.example/");
+                Response<JObject> ser = await _rest.RunService<JObject>(RESTType.GET, _rest.BaseUrl, servicePath, null);
                 if (ser.StatusCode == 0)
                 {
                     // This body is read as a Response envelope, not the status/message form used
                     // for lists, and FetchData is serialized again before being read.
-                    Response<LocateView> resp = JsonConvert.DeserializeObject<Response<LocateView>>(ser.FetchData.ToString());
+                    Response<JObject> resp = JsonConvert.DeserializeObject<Response<JObject>>(ser.FetchData.ToString());
                     lv = JsonConvert.DeserializeObject<LocateView>(resp.FetchData.ToString());
 
                     response.HasError = false;
@@ -139,7 +145,7 @@ namespace CyviTec.Service
         public async Task<Response<LegacyResponseT<AuthCode>>> CreateAuthCode(AuthCode code)
         {
             string servicePath = "api/Tools/CreateAuthCode";
-            Response<LegacyResponseT<AuthCode>> ser = await _rest.RunService<LegacyResponseT<AuthCode>>(RESTType.POST, "http://app2.service.example/", servicePath, code);
+            Response<LegacyResponseT<AuthCode>> ser = await _rest.RunService<LegacyResponseT<AuthCode>>(RESTType.POST, _rest.BaseUrl, servicePath, code);
             return ser;
         }
 
@@ -148,7 +154,7 @@ namespace CyviTec.Service
             // ID, code and phone are put into the path without escaping, so characters such as '/'
             // or '+' would change the route.
             string servicePath = "api/Tools/CheckAuthCode/" + code.ID.ToString() + "/" + code.Code + "/" + code.MobilePhone;
-            Response<LegacyResponse> ser = await _rest.RunService<LegacyResponse>(RESTType.GET, "http://app2.service.example/", servicePath, null);
+            Response<LegacyResponse> ser = await _rest.RunService<LegacyResponse>(RESTType.GET, _rest.BaseUrl, servicePath, null);
             return ser;
         }
 
