@@ -31,7 +31,7 @@ namespace BravoFen.Services
             // key and value are joined into the path as given, so a '/' inside either changes the
             // route; e.g. key "id", value "5" gives "api/admin/get/id/5".
             var rs = await RestApi.With(AccConstants.header)
-                .RunService<AdminUserViewModel>(RESTType.Select, AccConstants.ValmeDorAppUrl, "api/admin/get/" + key + "/" + value, null);
+                .RunService<AdminUserViewModel>(RESTType.GET, AccConstants.ValmeDorAppUrl, "api/admin/get/" + key + "/" + value, null);
             return rs;
 
         }

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Data;
 using System.Linq;
 using System.Threading.Tasks;
-using BravoFen.Interfaces;
 using BravoFen.AccountingEntitiy.Parsian.DAL;
 using BravoFen.Tools;
 

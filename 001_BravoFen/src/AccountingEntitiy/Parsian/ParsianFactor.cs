@@ -410,8 +410,7 @@ namespace BravoFen.AccountingEntitiy.Parsian
                     document.Factor_Num = 0;
                     document.Remain = 0;
                     query += document.Insert() + ";\n";
-                    // Reads the TitleCode property of this instance, not factor.TitleCode.
-                    query += InsertFactorField(factor.Factor_Num, TitleCode, factor.Sanad_Num + 1) + "\n";
+                    query += InsertFactorField(factor.Factor_Num, factor.TitleCode, factor.Sanad_Num + 1) + "\n";
                 }
                 return query;
             }

@@ -20,6 +20,16 @@ namespace BravoFen.AccountingEntitiy.Parsian
             return value?.Replace("'", "''");
         }
 
+        /// <summary>
+        /// The one invoice of that number and kind, or null when there is none.
+        /// </summary>
+        public async Task<Domains.Movadian.FactorHeadView> Fetch(string factornum, string factortype)
+        {
+            int number = Convert.ToInt32(factornum);
+            var list = await FetchList(new FactorHeadParameters { From = number, To = number, FactorCode = Convert.ToInt32(factortype), StartDate = "" });
+            return list.FirstOrDefault();
+        }
+
         public async Task<List<Domains.Movadian.FactorHeadView>> FetchList(FactorHeadParameters factorHeadParameters)
         {
             Database db = new Database();

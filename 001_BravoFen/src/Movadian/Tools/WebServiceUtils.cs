@@ -25,7 +25,7 @@ namespace BravoFen.Movadian.Tools
             // The serial and val values go into the path unencoded, so a '/' or '?' in them
             // changes the route.
             var myurl = $"api/Tools/GetDownloadLink/{serial}/{val}";
-            var response = await RestApi.With(BravoFen.AccConstants.header).RunService<LegacyResponse>(RESTType.Get, BravoFen.AccConstants.ParsianAndroidAppUrl, myurl);
+            var response = await RestApi.With(BravoFen.AccConstants.header).RunService<LegacyResponse>(RESTType.GET, BravoFen.AccConstants.ParsianAndroidAppUrl, myurl);
         
             if (!response.HasError && response.IsSuccess)
             {
