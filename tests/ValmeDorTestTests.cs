@@ -72,12 +72,12 @@ namespace Enterprise.Tests
         public void Wrong_key_fails_the_token_step_and_logs_it()
         {
             string log = Path.Combine(Environment.CurrentDirectory, "log.txt");
-            long before = File.Exists(log) ? new FileInfo(log).Length : 0;
+            int before = File.Exists(log) ? File.ReadAllText(log).Length : 0;
             var (result, texts) = Run("A11111", "A22222.key", t => t.Contains("Inner:"));
             Assert.Equal((int)DialogResult.Ignore, result);
             Assert.Contains("توکن دریافت نشد مشخصات کارپوشه و کلید خصوصی را بررسی کنید\n401", texts[0]);
             Assert.DoesNotContain("شماره اقتصادی", texts[0]);
-            Assert.Contains("توکن دسترسی دریافت نشد", File.ReadAllText(log).Substring((int)before));
+            Assert.Contains("توکن دسترسی دریافت نشد", File.ReadAllText(log).Substring(before));
         }
 
         [Fact]
