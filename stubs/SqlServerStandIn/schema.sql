@@ -25,13 +25,15 @@ CREATE TABLE tbl_Factor(ID INTEGER PRIMARY KEY AUTOINCREMENT, Factor_Num int NOT
   Dealer_K int DEFAULT 0, Dealer_M int DEFAULT 0, Dealer_T int DEFAULT 0, DealerPercent int DEFAULT 0, Pocket float DEFAULT 0, Bed float DEFAULT 0,
   Discont float DEFAULT 0, TruckNum nvarchar(50), IsHesab int DEFAULT 0, SarResid_Date nvarchar(10), IO int DEFAULT 0, FactorKind int DEFAULT 0,
   FactorComment nvarchar(255), GoodsCode bigint DEFAULT 0, Tedad float DEFAULT 0, Price float DEFAULT 0, GoodsDiscont float DEFAULT 0,
-  StrhCode int DEFAULT 0, StrhCodeDest int DEFAULT 0, GoodsComment nvarchar(255), F3 nvarchar(50), F6 nvarchar(50), F7 nvarchar(50), F8 nvarchar(50), F10 nvarchar(50));
+  StrhCode int DEFAULT 0, StrhCodeDest int DEFAULT 0, GoodsComment nvarchar(255), F1 nvarchar(50), F3 nvarchar(50), F6 nvarchar(50), F7 nvarchar(50), F8 nvarchar(50), F10 nvarchar(50));
 CREATE TABLE tbl_FactorField(Factor_Num int, TitleCode int, Sanad_Num_POS int);
 CREATE TABLE tbl_Document(ID INTEGER PRIMARY KEY AUTOINCREMENT, Sanad_Num int NOT NULL, SanadDate nvarchar(10), KolCode int DEFAULT 0, MoeenCode int DEFAULT 0,
   TafsiliCode int DEFAULT 0, Comment nvarchar(255), Bed float DEFAULT 0, Bes float DEFAULT 0, Factor_Num int DEFAULT 0, Remain float DEFAULT 0);
 CREATE TABLE tbl_History(ID INTEGER PRIMARY KEY AUTOINCREMENT, FactNum int, FactTitle int, HDate nvarchar(10), HTime nvarchar(8), UserID int, OperID int, DocNum int, Comment nvarchar(255));
 CREATE TABLE tbl_ResHOTKey(Tag int, BtnLabel nvarchar(50), GoodsCode bigint, imgIndex int);
 CREATE TABLE tbl_RestComment(Tag int, CName nvarchar(100));
+CREATE TABLE tbl_ResTable(Code int PRIMARY KEY, CName nvarchar(50), iTimer int, Comment nvarchar(255), Hall int DEFAULT 1);
+CREATE TABLE tbl_ResSetting(SName nvarchar(50) PRIMARY KEY, SValue nvarchar(100));
 
 CREATE VIEW VW_HCode AS SELECT KolCode, MoeenCode, TafsiliCode, HesabName, TafsiliCode || '-' || MoeenCode || '-' || KolCode AS HCode FROM tbl_Hesab;
 CREATE VIEW VW_HCodeAndRemain AS SELECT H.KolCode, H.MoeenCode, H.TafsiliCode, H.HesabName, H.HCode,

@@ -27,3 +27,5 @@ INSERT INTO tbl_Document(Sanad_Num,SanadDate,KolCode,MoeenCode,TafsiliCode,Comme
 INSERT INTO tbl_History(FactNum,FactTitle,HDate,HTime,UserID,OperID,DocNum,Comment) VALUES (1,1,'1403/02/05','10:30:00',1,1,2,'ثبت فاکتور');
 INSERT INTO tbl_ResHOTKey VALUES (1,'چای',101,0),(2,'کباب',201,3);
 INSERT INTO tbl_RestComment VALUES (1,'بدون نمک'),(2,'تند');
+INSERT INTO tbl_ResTable VALUES (1,'میز ۱',30,'کنار پنجره',1),(2,'میز ۲',NULL,NULL,1),(10,'میز VIP',60,'',2);
+INSERT INTO tbl_ResSetting VALUES ('DefaultBankCode','0-2-10'),('DefaultSanCode','0-1-10'),('ServicePercent','10'),('VatPercent','9'),('TaxPercent','1'),('CalcCoin','1'),('CoinValue','1000');

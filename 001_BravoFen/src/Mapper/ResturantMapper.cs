@@ -2,7 +2,10 @@ using BravoFen.AccountingEntitiy.Parsian;
 using BravoFen.Domains.Products;
 using BravoFen.Domains.Resturant;
 using BravoFen.Tools;
+using CyviTec.Model;
 using System.Collections.Generic;
+using System.Globalization;
+using System.Linq;
 
 namespace BravoFen.Mapper
 {
@@ -51,6 +54,28 @@ namespace BravoFen.Mapper
                 result.Add(MapTable(item));
             }
             return result;
+        }
+
+        /// <summary>
+        /// Reads the setting rows by name; a missing or unreadable value keeps its default.
+        /// </summary>
+        public ResturantSetting MapResturantSetting(List<KeyValue> rows)
+        {
+            string Value(string name) => rows.FirstOrDefault(r => r.Key == name)?.Value;
+            double.TryParse(Value("ServicePercent"), NumberStyles.Any, CultureInfo.InvariantCulture, out double service);
+            double.TryParse(Value("VatPercent"), NumberStyles.Any, CultureInfo.InvariantCulture, out double vat);
+            double.TryParse(Value("TaxPercent"), NumberStyles.Any, CultureInfo.InvariantCulture, out double tax);
+            decimal.TryParse(Value("CoinValue"), NumberStyles.Any, CultureInfo.InvariantCulture, out decimal coin);
+            return new ResturantSetting
+            {
+                DefaultBankCode = Value("DefaultBankCode") ?? "",
+                DefaultSanCode = Value("DefaultSanCode") ?? "",
+                ServicePercent = service,
+                VatPerent = vat,
+                TaxPercent = tax,
+                CalcCoin = Value("CalcCoin") == "1",
+                CoinValue = coin
+            };
         }
 
         internal List<ResturantComment> MapCommentList(List<ParsianRestComment> list)

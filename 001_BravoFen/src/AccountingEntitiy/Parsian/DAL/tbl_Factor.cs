@@ -31,6 +31,7 @@ namespace BravoFen.AccountingEntitiy.Parsian.DAL
         public int StrhCode { get; set; }
         public int StrhCodeDest { get; set; }
         public string GoodsComment { get; set; }
+        public string F1 { get; set; }
         public string F3 { get; set; }
         public string F6 { get; set; }
         public string F7 { get; set; }
