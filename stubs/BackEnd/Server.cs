@@ -76,7 +76,7 @@ namespace BackEnd
         object Route(string method, string[] path, byte[] raw, string contentType, ref int status)
         {
             string body = Encoding.UTF8.GetString(raw);
-            string route = method + " " + string.Join("/", path.Take(3));
+            string route = method + " " + string.Join("/", path.Take(method == "GET" && path.Length == 3 && path[1] == "Moadian" ? 2 : 3));
             switch (route)
             {
                 case "GET api/Tools/GetLocation":
@@ -87,9 +87,51 @@ namespace BackEnd
                     return CheckAuthCode(int.Parse(path[3]), path[4], path[5]);
                 case "POST api/v1/Media":
                     return Upload(raw, contentType);
+                case "GET api/Tools/GetDownloadLink":
+                    var link = data["links"].FirstOrDefault(l => (string)l["Serial"] == path[3]);
+                    return link == null ? (object)new { status = 1, message = "لینک پیدا نشد" } : new { status = 0, message = link.ToString(Formatting.None) };
+                case "GET api/admin/get":
+                    return Found(data["admins"].FirstOrDefault(a => string.Equals((string)a.Value<JObject>().Properties().FirstOrDefault(p => string.Equals(p.Name, path[3], StringComparison.OrdinalIgnoreCase))?.Value, path[4])), ref status);
+                case "GET api/Moadian":
+                    return Found(data["moadian"].FirstOrDefault(m => (string)m["ID"] == path[2]), ref status);
+                case "POST api/Moadian/add":
+                    return AddMoadian(JObject.Parse(body), ref status);
+                case "PUT api/Moadian/update":
+                    return UpdateMoadian(int.Parse(path[3]), JObject.Parse(body), ref status);
             }
             status = 404;
             return "مسیر پیدا نشد";
+        }
+
+        static object Found(JToken item, ref int status)
+        {
+            if (item != null)
+                return item;
+            status = 404;
+            return "رکورد پیدا نشد";
+        }
+
+        object AddMoadian(JObject record, ref int status)
+        {
+            var records = (JArray)data["moadian"];
+            if (records.Any(m => (string)m["ClientId"] == (string)record["ClientId"]))
+            {
+                status = 409;
+                return "شناسه حافظه مالیاتی تکراری است";
+            }
+            record["ID"] = records.Max(m => (int)m["ID"]) + 1;
+            records.Add(record);
+            return (int)record["ID"];
+        }
+
+        object UpdateMoadian(int id, JObject record, ref int status)
+        {
+            var old = data["moadian"].FirstOrDefault(m => (int)m["ID"] == id);
+            if (old == null)
+                return Found(null, ref status);
+            record["ID"] = id;
+            old.Replace(record);
+            return id;
         }
 
         object GetLocation(int level, int parent, ref int status)

@@ -5,7 +5,6 @@ using CyviTec.Model;
 using CyviTec.Tools;
 using CyviTec.WebService;
 using ValmeDor.Shared;
-using MoadianUpdater;
 using System;
 using System.Collections.Generic;
 using System.ComponentModel;
@@ -90,7 +89,7 @@ namespace BravoFen.Movadian.Forms
 
             // This runs after the ID check and overrides it. The agent panel appears only for a
             // saved record of production type.
-            if (model.ClientType != (short)EClientType.Production)
+            if (model.ClientType != (short)EClientType.MainBox)
             {
                 panelManager.Visible = false;
             }
@@ -139,7 +138,7 @@ namespace BravoFen.Movadian.Forms
         }
         private async Task loadClient(int id)
         {
-            Response<MoadianUserViewModel> response = await RestApi.With(AccConstants.header).RunService<MoadianUserViewModel>(RESTType.RT001, AccConstants.ValmeDorAppUrl, $"api/Moadian/" + id, null);
+            Response<MoadianUserViewModel> response = await RestApi.With(AccConstants.header).RunService<MoadianUserViewModel>(RESTType.GET, AccConstants.ValmeDorAppUrl, $"api/Moadian/" + id, null);
             if (!response.HasError)
             {
                 moadianUserViewModelBindingSource.DataSource = response.FetchData;
@@ -159,8 +158,8 @@ namespace BravoFen.Movadian.Forms
             if (CheckValue())
             {
                 var model = (MoadianUserViewModel)moadianUserViewModelBindingSource.DataSource;
-                // A zero _id posts to add (RT002). Any other value posts to update/{id} (RT003).
-                var response = await RestApi.With(AccConstants.header).RunService<int>(_id == 0 ? RESTType.RT002 : RESTType.RT003, AccConstants.ValmeDorAppUrl, _id == 0 ? $"api/Moadian/add" : $"api/Moadian/update/" + _id, model);
+                // A zero _id posts to add (POST). Any other value puts to update/{id} (PUT).
+                var response = await RestApi.With(AccConstants.header).RunService<int>(_id == 0 ? RESTType.POST : RESTType.PUT, AccConstants.ValmeDorAppUrl, _id == 0 ? $"api/Moadian/add" : $"api/Moadian/update/" + _id, model);
                 if (!response.HasError)
                 {
                     // The server returns a positive value on success. Zero or less means nothing
