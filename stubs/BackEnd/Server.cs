@@ -14,9 +14,8 @@ using System.Threading.Tasks;
 
 namespace BackEnd
 {
-    public class Server
+    public class Server : StandIns.LoopbackServer
     {
-        readonly HttpListener listener = new HttpListener();
         readonly JObject data;
         readonly List<JObject> authCodes = new List<JObject>();
         readonly Random random = new Random();
@@ -27,29 +26,7 @@ namespace BackEnd
             data = JObject.Parse(File.ReadAllText(seedFile));
         }
 
-        /// <summary>Listens on prefix, e.g. http://127.0.0.1:5080/, until Stop.</summary>
-        public void Start(string prefix)
-        {
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            Task.Run(async () =>
-            {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext context;
-                    try { context = await listener.GetContextAsync(); }
-                    catch { return; }
-                    _ = Task.Run(() => Handle(context));
-                }
-            });
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-        }
-
-        async Task Handle(HttpListenerContext context)
+        protected override async Task Handle(HttpListenerContext context)
         {
             int status = 200;
             object answer;

@@ -1,18 +1,11 @@
-// Starts the tax-server stand-in: TaxServer.exe [port] [taxpayers file]
-using System;
-using System.IO;
-
+// Starts the TaxServer stand-in: TaxServer.exe [port] [taxpayers file]
 namespace TaxServer
 {
     class Program
     {
         static void Main(string[] args)
         {
-            string port = args.Length > 0 ? args[0] : "5090";
-            string file = args.Length > 1 ? args[1] : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "taxpayers.json");
-            new Server(file).Start("http://127.0.0.1:" + port + "/");
-            Console.WriteLine("TaxServer listening on http://127.0.0.1:" + port + "/ (Ctrl+C stops it)");
-            System.Threading.Thread.Sleep(System.Threading.Timeout.Infinite);
+            StandIns.LoopbackServer.Serve("TaxServer", args, "5090", "taxpayers.json", file => new Server(file));
         }
     }
 }

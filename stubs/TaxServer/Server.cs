@@ -16,9 +16,8 @@ using System.Threading.Tasks;
 
 namespace TaxServer
 {
-    public class Server
+    public class Server : StandIns.LoopbackServer
     {
-        readonly HttpListener listener = new HttpListener();
         readonly JArray taxpayers;
         readonly Dictionary<string, string> tokens = new Dictionary<string, string>();
 
@@ -27,28 +26,7 @@ namespace TaxServer
             taxpayers = JArray.Parse(File.ReadAllText(taxpayersFile));
         }
 
-        public void Start(string prefix)
-        {
-            listener.Prefixes.Add(prefix);
-            listener.Start();
-            Task.Run(async () =>
-            {
-                while (listener.IsListening)
-                {
-                    HttpListenerContext context;
-                    try { context = await listener.GetContextAsync(); }
-                    catch { return; }
-                    _ = Task.Run(() => Handle(context));
-                }
-            });
-        }
-
-        public void Stop()
-        {
-            listener.Close();
-        }
-
-        void Handle(HttpListenerContext context)
+        protected override Task Handle(HttpListenerContext context)
         {
             int status = 200;
             object answer;
@@ -70,6 +48,7 @@ namespace TaxServer
             context.Response.StatusCode = status;
             context.Response.OutputStream.Write(bytes, 0, bytes.Length);
             context.Response.Close();
+            return Task.CompletedTask;
         }
 
         object Route(string route, HttpListenerRequest request, string body, ref int status)
