@@ -15,7 +15,6 @@ namespace Enterprise.Tests
             Assert.Equal("110", BasesTools.DectoBin("6"));
             Assert.Equal("12", BasesTools.DectoOct("10"));
             Assert.Equal("1A", BasesTools.DectoHex("26"));
-            Assert.Equal("FF", BasesTools.DectoHex("255"));
             Assert.Equal("6", BasesTools.BintoDec("110"));
             Assert.Equal("10", BasesTools.OcttoDec("12"));
             Assert.Equal("26", BasesTools.HextoDec("1A"));

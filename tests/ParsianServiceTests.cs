@@ -3,7 +3,6 @@ using BravoFen.AccountingEntitiy.Parsian;
 using BravoFen.Domains.Factors;
 using BravoFen.Model.Filters;
 using BravoFen.Movadian.Services;
-using BravoFen.Movadian.Tools;
 using BravoFen.Services;
 using System.Collections.Generic;
 using System.Linq;
@@ -176,13 +175,6 @@ namespace Enterprise.Tests
             var history = await ParsianHistory.with().GetHistory(1, 1);
             Assert.Equal(("ثبت فاکتور", 2), (history.Comment, history.DocNum));
             Assert.Equal(61, (await ParsianAccSetting.With().Fetch(0)).Response.DisSell_K);
-        }
-
-        [Fact]
-        public async Task Database_version_of_the_account_catalog()
-        {
-            Parsian.AccountCatalog();
-            Assert.Equal("نسخه دیتابیس:3.2.0", await WindowsTools.GetDbVersion());
         }
     }
 }

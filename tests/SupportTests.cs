@@ -33,17 +33,17 @@ namespace Enterprise.Tests
             Run(() => new FrmSupport(),
                 () => Open<FrmSupport>() is FrmSupport f && Field<Label>(f, "lblDbVersion").Text == "نسخه دیتابیس:3.2.0" && Field<Label>(f, "lblversion").Text.StartsWith("نسخه نرم افزار"),
                 () => Click(Open<FrmSupport>(), "btnRunUpdater"),
-                () => Open<FrmUpdate>() is FrmUpdate u && u.lblVersion.Text.StartsWith("نسخه جدید: ۲.۴.۰") && Shut(u),
+                () => Open<FrmUpdate>() is FrmUpdate u && Field<Label>(u, "lblVersion").Text.StartsWith("نسخه جدید: ۲.۴.۰") && Shut(u),
                 () => Open<FrmUpdate>() == null && Invoke(Open<FrmSupport>(), "lblversion_DoubleClick", EventArgs.Empty),
-                () => Open<FrmSuportPanel>() is FrmSuportPanel p && (p.txtQuery.Text = "SELECT Code, CName FROM tbl_Storehouse") != null && Click(p, "btnRunQuery"),
-                () => Open<FrmSuportPanel>().grid.RowCount == 2 && Open<FrmSuportPanel>().grid.Rows[0].DefaultCellStyle.BackColor == Color.LightSteelBlue,
-                () => (Open<FrmSuportPanel>().txtQuery.Text = "SELECT * FROM tbl_Nothing") != null && Click(Open<FrmSuportPanel>(), "btnRunQuery"),
+                () => Open<FrmSuportPanel>() is FrmSuportPanel p && (Field<RichTextBox>(p, "txtQuery").Text = "SELECT Code, CName FROM tbl_Storehouse") != null && Click(p, "btnRunQuery"),
+                () => Field<DataGridView>(Open<FrmSuportPanel>(), "grid") is DataGridView g && g.RowCount == 2 && g.Rows[0].DefaultCellStyle.BackColor == Color.LightSteelBlue,
+                () => (Field<RichTextBox>(Open<FrmSuportPanel>(), "txtQuery").Text = "SELECT * FROM tbl_Nothing") != null && Click(Open<FrmSuportPanel>(), "btnRunQuery"),
                 Answer("no such table"),
-                () => (Open<FrmSuportPanel>().txtQuery.Text = "DELETE FROM tbl_RestComment") != null && Click(Open<FrmSuportPanel>(), "btnExecuteQuery"),
+                () => (Field<RichTextBox>(Open<FrmSuportPanel>(), "txtQuery").Text = "DELETE FROM tbl_RestComment") != null && Click(Open<FrmSuportPanel>(), "btnExecuteQuery"),
                 Answer("دستور اجرا شد"),
                 () => Open<FrmSuportPanel>() is FrmSuportPanel p && Open<FrmDialog>() == null && Shut(p),
                 () => Invoke(Open<FrmSupport>(), "lblAboutUs_LinkClicked", null),
-                () => Open<FrmAbout>() is FrmAbout a && a.lblVersion.Text.Contains("نسخه نرم افزار") && Shut(a));
+                () => Open<FrmAbout>() is FrmAbout a && Field<Label>(a, "lblVersion").Text.Contains("نسخه نرم افزار") && Shut(a));
             Assert.Equal(0, new Database().Select("SELECT * FROM tbl_RestComment").Result.Rows.Count);
         }
 

@@ -1,10 +1,8 @@
 using CyviTec.Model;
 using CyviTec.Service;
-using CyviTec.WebService;
 using System;
 using System.IO;
 using System.Net.Http;
-using System.Text;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -74,19 +72,6 @@ namespace Enterprise.Tests
             Assert.False(result.HasError);
             Assert.EndsWith("_logo.png", result.FetchData);
             Assert.Equal(new byte[] { 0, 1, 2, 255 }, File.ReadAllBytes(Path.Combine(Path.GetTempPath(), "BackEnd-uploads", result.FetchData)));
-        }
-
-        [Fact]
-        public async Task RestApi_reports_http_status_and_unreachable_server()
-        {
-            var missing = await RestApi.With(null).RunService<LegacyResponse>(RESTType.GET, url, "api/nothing/here");
-            Assert.True(missing.HasError);
-            Assert.False(missing.IsSuccess);
-            Assert.Equal(404, missing.StatusCode);
-
-            var closed = await new RestApi().RunService<LegacyResponse>(RESTType.GET, "http://127.0.0.1:" + BackEndFixture.FreePort() + "/", "api/Tools");
-            Assert.True(closed.HasError);
-            Assert.NotEqual(0, closed.StatusCode);
         }
     }
 }

@@ -125,7 +125,8 @@ namespace Enterprise.Tests
             var dialog = Application.OpenForms.OfType<BravoFen.Movadian.Forms.FrmDialog>().LastOrDefault(f => f.Visible && f.Tag == null);
             if (dialog == null) return false;
             dialog.Tag = "answered";
-            if (!dialog.lblMessage.Text.Contains(text)) throw new Exception("dialog says: " + dialog.lblMessage.Text);
+            string said = Field<Label>(dialog, "lblMessage").Text;
+            if (!said.Contains(text)) throw new Exception("dialog says: " + said);
             var button = dialog.Controls.OfType<FlowLayoutPanel>().Single().Controls.OfType<Button>().Single(b => b.DialogResult == result);
             dialog.BeginInvoke(new Action(button.PerformClick));
             return true;

@@ -18,7 +18,7 @@ using TaxCollectData.Library.Dto.Properties;
 
 namespace TaxCollectData.Library.Enums
 {
-    public enum ClientType { SELF_TSP, TSP }
+    public enum ClientType { SELF_TSP }
 }
 
 namespace TaxCollectData.Library.Dto.Config
@@ -29,11 +29,9 @@ namespace TaxCollectData.Library.Dto.Config
         public SignatoryConfig(string privateKey, string certificate)
         {
             PrivateKey = PrivateKeyFactory.CreateKey(Convert.FromBase64String(privateKey));
-            Certificate = certificate;
         }
 
         public AsymmetricKeyParameter PrivateKey { get; }
-        public string Certificate { get; }
     }
 }
 
@@ -41,22 +39,15 @@ namespace TaxCollectData.Library.Dto.Properties
 {
     public class NormalProperties
     {
-        public NormalProperties(Enums.ClientType clientType, string tspId)
-        {
-            ClientType = clientType;
-            TspId = tspId;
-        }
-
-        public Enums.ClientType ClientType { get; }
-        public string TspId { get; }
+        public NormalProperties(Enums.ClientType clientType, string tspId) { }
     }
 }
 
 namespace TaxCollectData.Library.Dto
 {
     public class ServerInformationModel { public long ServerTime { get; set; } }
-    public class TokenModel { public string Token { get; set; } public long ExpiresIn { get; set; } }
-    public class FiscalInformationModel { public string MemoryId { get; set; } public string EconomicCode { get; set; } }
+    public class TokenModel { public string Token { get; set; } }
+    public class FiscalInformationModel { public string EconomicCode { get; set; } }
     public class EconomicCodeModel { public string EconomicCode { get; set; } public string NameTrade { get; set; } public string AddressTaxpayer { get; set; } }
 }
 

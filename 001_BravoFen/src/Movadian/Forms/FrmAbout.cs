@@ -8,7 +8,7 @@ namespace BravoFen.Movadian.Forms
     /// </summary>
     public class FrmAbout : FrmBase
     {
-        public Label lblVersion;
+        private Label lblVersion;
 
         public FrmAbout()
         {

@@ -13,9 +13,9 @@ namespace BravoFen.Movadian.Forms
     {
         private readonly ToolsService _tools;
         private readonly AuthCode _code;
-        public TextBox txtCode;
-        public Button btnCheck;
-        public Label lblStatus;
+        private TextBox txtCode;
+        private Button btnCheck;
+        private Label lblStatus;
 
         public FrmAuthCode(string mobile, string baseUrl, string appId)
         {

@@ -7,7 +7,7 @@ namespace BravoFen.Movadian.Forms
     /// </summary>
     public class FrmDialog : Form
     {
-        public Label lblMessage;
+        private Label lblMessage;
 
         public FrmDialog(string title, string message) : this(title, message, MessageBoxButtons.OK) { }
 
@@ -27,7 +27,7 @@ namespace BravoFen.Movadian.Forms
                 var button = new Button { Text = text, DialogResult = result, Width = 90 };
                 bar.Controls.Add(button);
                 if (AcceptButton == null) AcceptButton = button;
-                if (result == DialogResult.Cancel || result == DialogResult.No) CancelButton = button;
+                if (result == DialogResult.No) CancelButton = button;
             }
             Controls.Add(lblMessage);
             Controls.Add(bar);
@@ -37,11 +37,7 @@ namespace BravoFen.Movadian.Forms
         {
             switch (buttons)
             {
-                case MessageBoxButtons.OKCancel: return new[] { ("تایید", DialogResult.OK), ("انصراف", DialogResult.Cancel) };
                 case MessageBoxButtons.YesNo: return new[] { ("بله", DialogResult.Yes), ("خیر", DialogResult.No) };
-                case MessageBoxButtons.YesNoCancel: return new[] { ("بله", DialogResult.Yes), ("خیر", DialogResult.No), ("انصراف", DialogResult.Cancel) };
-                case MessageBoxButtons.RetryCancel: return new[] { ("تلاش مجدد", DialogResult.Retry), ("انصراف", DialogResult.Cancel) };
-                case MessageBoxButtons.AbortRetryIgnore: return new[] { ("لغو", DialogResult.Abort), ("تلاش مجدد", DialogResult.Retry), ("نادیده", DialogResult.Ignore) };
                 default: return new[] { ("تایید", DialogResult.OK) };
             }
         }

@@ -7,8 +7,8 @@ namespace BravoFen.Movadian.Forms
     /// </summary>
     public class FrmInputBox : FrmBase
     {
-        public TextBox txtValue;
-        public Button btnOk;
+        private TextBox txtValue;
+        private Button btnOk;
 
         public string SelectedValue { get; private set; }
 

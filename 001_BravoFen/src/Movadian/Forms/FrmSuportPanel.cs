@@ -11,10 +11,10 @@ namespace BravoFen.Movadian.Forms
     /// </summary>
     public class FrmSuportPanel : FrmBase
     {
-        public RichTextBox txtQuery;
-        public DataGridView grid;
-        public Button btnRunQuery;
-        public Button btnExecuteQuery;
+        private RichTextBox txtQuery;
+        private DataGridView grid;
+        private Button btnRunQuery;
+        private Button btnExecuteQuery;
 
         public FrmSuportPanel()
         {

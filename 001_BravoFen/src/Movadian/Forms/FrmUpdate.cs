@@ -9,8 +9,8 @@ namespace BravoFen.Movadian.Forms
     /// </summary>
     public class FrmUpdate : FrmBase
     {
-        public Label lblVersion;
-        public Button btnDownload;
+        private Label lblVersion;
+        private Button btnDownload;
 
         public FrmUpdate(DownloadCenterView view)
         {
