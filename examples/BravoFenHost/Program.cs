@@ -38,12 +38,10 @@ namespace BravoFenHost
             DatabaseService.Init(args.Length > 3 ? args[3] : "srv", args.Length > 4 ? args[4] : "db_Demo", "", "", "Parsian");
 
             if (window == "support")
-            {
-                Application.Run(new FrmSupport());
-                return 0;
-            }
-            var form = new FrmAddEditMoadianUser((short)EClientType.MainBox, window == "new" ? 0 : Convert.ToInt32(window));
-            return (int)form.ShowDialog();
+                using (var support = new FrmSupport())
+                    return (int)support.ShowDialog();
+            using (var form = new FrmAddEditMoadianUser((short)EClientType.MainBox, window == "new" ? 0 : Convert.ToInt32(window)))
+                return (int)form.ShowDialog();
         }
     }
 }
