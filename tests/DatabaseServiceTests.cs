@@ -1,6 +1,8 @@
 using BravoFen;
 using BravoFen.Model;
 using BravoFen.Services;
+using System.Data;
+using System.Linq;
 using System.Threading.Tasks;
 using Xunit;
 
@@ -52,6 +54,15 @@ namespace Enterprise.Tests
             AccConstants.CurrentConnection.SoftwareName = "Local";
             Assert.Equal(2, (await service.RunQuery("SELECT 1")).Code);
             Assert.Equal(2, (await service.ExecuteQuery("SELECT 1")).Code);
+        }
+
+        [Fact]
+        public async Task Sokan_connection_reaches_the_catalog_through_SqlClient()
+        {
+            DatabaseService.Init(Parsian.Server, "db_Services", "", "", "Sokan");
+            var table = await DatabaseService.With().RunQuery("SELECT CName FROM tbl_Storehouse ORDER BY Code");
+            Assert.Equal(new object[] { "انبار مرکزی", "انبار فروشگاه" }, table.Response.Rows.Cast<DataRow>().Select(r => r[0]));
+            Assert.True(await DatabaseService.With().TestConnect(Parsian.Server, "db_Services", "", "", "Sokan"));
         }
     }
 }

@@ -8,7 +8,8 @@ namespace BravoFen
 {
     /// <summary>
     /// Runs commands on the accounting database through the provider registered as
-    /// System.Data.OleDb. Errors are not thrown: HasError holds the last one, empty after success.
+    /// System.Data.OleDb, or System.Data.SqlClient for a connection string that names no provider.
+    /// Errors are not thrown: HasError holds the last one, empty after success.
     /// Values go in as positional (?) parameters.
     /// </summary>
     public class Database
@@ -65,7 +66,8 @@ namespace BravoFen
             RequestHandler?.Invoke(1, "در حال ارتباط با بانک اطلاعاتی");
             try
             {
-                using (var connection = DbProviderFactories.GetFactory("System.Data.OleDb").CreateConnection())
+                bool oleDb = new DbConnectionStringBuilder { ConnectionString = _con }.ContainsKey("Provider");
+                using (var connection = DbProviderFactories.GetFactory(oleDb ? "System.Data.OleDb" : "System.Data.SqlClient").CreateConnection())
                 {
                     connection.ConnectionString = _con;
                     await connection.OpenAsync();

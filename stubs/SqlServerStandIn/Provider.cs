@@ -1,8 +1,8 @@
 // Stand-in for SQL Server holding the Parsian accounting database (SQL Server does not run here):
 // an ADO.NET provider that maps "Data Source" + "Initial Catalog" to a SQLite file under Root
 // and runs the T-SQL it is given there (see TSql). A host calls SqlServerStandInFactory.Register()
-// once, so that it answers for the invariant name System.Data.OleDb: a config entry under that
-// name is shadowed by the framework's own OLE DB entry.
+// once, so that it answers for the invariant names System.Data.OleDb and System.Data.SqlClient:
+// a config entry under either name is shadowed by the framework's own entry.
 using Mono.Data.Sqlite;
 using System;
 using System.Data;
@@ -20,16 +20,19 @@ namespace SqlServerStandIn
         /// <summary>Folder of the "servers": SQLSERVER_STANDIN_ROOT, else a folder in the temp folder.</summary>
         public static string Root = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_ROOT") ?? Path.Combine(Path.GetTempPath(), "SqlServerStandIn");
 
-        /// <summary>Makes DbProviderFactories.GetFactory("System.Data.OleDb") give this factory.</summary>
+        /// <summary>Makes DbProviderFactories.GetFactory give this factory for OleDb and SqlClient.</summary>
         public static void Register()
         {
             DbProviderFactories.GetFactoryClasses();
             var table = (DataTable)typeof(DbProviderFactories).GetField("_providerTable", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static).GetValue(null);
-            var row = table.Rows.Find("System.Data.OleDb");
-            var values = row.ItemArray;
-            values[table.Columns.IndexOf("AssemblyQualifiedName")] = typeof(SqlServerStandInFactory).AssemblyQualifiedName;
-            table.Rows.Remove(row);
-            table.Rows.Add(values);
+            foreach (var (name, factory) in new[] { ("System.Data.OleDb", typeof(OleDbStandInFactory)), ("System.Data.SqlClient", typeof(SqlServerStandInFactory)) })
+            {
+                var row = table.Rows.Find(name);
+                var values = row.ItemArray;
+                values[table.Columns.IndexOf("AssemblyQualifiedName")] = factory.AssemblyQualifiedName;
+                table.Rows.Remove(row);
+                table.Rows.Add(values);
+            }
         }
 
         public override DbConnection CreateConnection() => new StandInConnection();
@@ -43,9 +46,18 @@ namespace SqlServerStandIn
         }
     }
 
+    /// <summary>Answers for System.Data.OleDb: as the OLE DB provider does, it wants a Provider in the string.</summary>
+    public class OleDbStandInFactory : SqlServerStandInFactory
+    {
+        public static new readonly OleDbStandInFactory Instance = new OleDbStandInFactory();
+
+        public override DbConnection CreateConnection() => new StandInConnection { NeedsProvider = true };
+    }
+
     public class StandInConnection : DbConnection
     {
         internal SqliteConnection Inner;
+        internal bool NeedsProvider;
         string connectionString = "";
         string dataSource = "", catalog = "";
 
@@ -69,6 +81,8 @@ namespace SqlServerStandIn
         /// <summary>A catalog with no file fails as a missing database does.</summary>
         public override void Open()
         {
+            if (NeedsProvider && !new DbConnectionStringBuilder { ConnectionString = connectionString }.ContainsKey("Provider"))
+                throw new ArgumentException("An OLE DB Provider was not specified in the ConnectionString.");
             string file = SqlServerStandInFactory.FileOf(dataSource, catalog);
             if (catalog.Length == 0 || !File.Exists(file))
                 throw new DataException("Cannot open database \"" + catalog + "\" requested by the login. The login failed.");
