@@ -20,7 +20,7 @@ namespace SqlServerStandIn
         /// <summary>Folder of the "servers": SQLSERVER_STANDIN_ROOT, else a folder in the temp folder.</summary>
         public static string Root = Environment.GetEnvironmentVariable("SQLSERVER_STANDIN_ROOT") ?? Path.Combine(Path.GetTempPath(), "SqlServerStandIn");
 
-        /// <summary>Makes DbProviderFactories.GetFactory give this factory for OleDb and SqlClient.</summary>
+        /// <summary>Makes DbProviderFactories.GetFactory give the stand-in for OleDb and SqlClient.</summary>
         public static void Register()
         {
             DbProviderFactories.GetFactoryClasses();
