@@ -62,6 +62,8 @@ namespace Enterprise.Tests
             var copy = new Social();
             copy.Copy(social);
             Assert.Equal("site", copy.Site);
+            copy.Copy(new { FaceBook = "", Instagram = "", Twitter = "", Google = "", YouTube = "", Pinterest = "", Blog = "", Site = "other", LinkedIn = "", Aparat = "", Telegram = "", WhatsApp = "", LandingPage = "" });
+            Assert.Equal("other", copy.Site);
             var deep = social.DeepCopy();
             Assert.NotSame(social, deep);
             Assert.Equal("insta", deep.Instagram);

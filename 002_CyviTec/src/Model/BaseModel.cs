@@ -20,14 +20,14 @@ namespace CyviTec.Model
         }
 
         /// <summary>
-        /// Reads every property of this object's runtime type from instance. The instance must have
-        /// those same properties.
+        /// Reads every property of this object's runtime type from the instance's property of the
+        /// same name. The instance must have properties of those names.
         /// </summary>
         public void Copy<T>(T instance)
         {
             foreach (var sourceProperty in this.GetType().GetProperties())
             {
-                var val = sourceProperty.GetValue(instance, null);
+                var val = instance.GetType().GetProperty(sourceProperty.Name).GetValue(instance, null);
                 sourceProperty.SetValue(this, val);
             }
         }
