@@ -63,6 +63,8 @@ namespace Enterprise.Tests
             var table = await DatabaseService.With().RunQuery("SELECT CName FROM tbl_Storehouse ORDER BY Code");
             Assert.Equal(new object[] { "انبار مرکزی", "انبار فروشگاه" }, table.Response.Rows.Cast<DataRow>().Select(r => r[0]));
             Assert.True(await DatabaseService.With().TestConnect(Parsian.Server, "db_Services", "", "", "Sokan"));
+            Assert.Contains("tbl_Nothing", (await DatabaseService.With().RunQuery("SELECT * FROM tbl_Nothing")).ErrorMessage);
+            Assert.True((await DatabaseService.With().ExecuteQuery("DELETE FROM tbl_Nothing")).HasError);
         }
     }
 }

@@ -60,7 +60,7 @@ namespace Enterprise.Tests
             var saved = RestApi.With(null).RunService<MoadianUserViewModel>(RESTType.GET, url, "api/Moadian/3").Result.FetchData;
             Assert.Equal(("C33333", (short)EMoadianStatus.En_Progress, 1), (saved.ClientId, saved.Status, saved.AdminId));
 
-            result = Run(() => new FrmAddEditMoadianUser((short)EClientType.MainBox, 0),
+            result = Run(() => new FrmAddEditMoadianUser((short)EClientType.MainBox, -1),
                 Loaded,
                 () => Fill("C33333") && Click(Form(), "btnSave"),
                 Answer("تکراری است"),

@@ -105,8 +105,10 @@ namespace Enterprise.Tests
             var fetched = await FactorService.With().Fetch("77", "1");
             Assert.Equal("2", fetched.Response.FactorNumber);
             Assert.Equal("1-1-30", fetched.Response.AccountTitle);
-            var filter = new FactorHeadParameters { From = 2, To = 2, FactorCode = 1 };
+            var filter = new FactorHeadParameters { From = 2, To = 2, FactorCode = 1, StartDate = "" };
             Assert.Equal(2, (await FactorService.With().FetchList(filter)).Response.Count);
+            Assert.Equal(270000m, (await MovadianService.With().FetchList(filter)).Response[0].FactorRemain);
+            Assert.Equal(270000m, (await MovadianService.With().FetchListWithItems(filter)).Response[0].FactorRemain);
             Assert.Equal(new[] { "101", "201" }, (await FactorService.With().FetchRows(filter)).Select(r => r.ProductCode));
             Assert.Equal(3, await FactorService.With().GetNewFactorNumber("1"));
         }
@@ -160,6 +162,7 @@ namespace Enterprise.Tests
             var split = account.HesabSplitter("5--3-1");
             Assert.Equal((5, -3, 1), (split.TafsiliCode, split.MoeenCode, split.KolCode));
             Assert.Equal("0-1-10", await account.GetAccountCode(ParsianAccount.Cash));
+            Assert.Equal("0-1-50", await account.GetAccountCode(ParsianAccount.Maliat));
             Assert.True(await account.CheckHesab("1-1-30"));
             Assert.False(await account.CheckHesab("9-9-99"));
             var ahmadi = await account.GetHesabByHcode(30, 1, 1);
@@ -170,11 +173,20 @@ namespace Enterprise.Tests
 
             var categories = await ParsianCategory.With().FetchList();
             Assert.Equal(new[] { "نوشیدنی:0:0:2", "غذا:0:1:1", "پیتزا:2:0:1" }, categories.Select(c => c.CName + ":" + c.Parent + ":" + c.ChieldCount + ":" + c.ProductCount));
+            Assert.Equal(new[] { "Bar", null, "N" }, categories.Select(c => c.CPrinter));
+            var cells = new System.Data.DataTable();
+            cells.Columns.Add("Parent", typeof(long));
+            cells.Columns.Add("lvl", typeof(long));
+            cells.Rows.Add(2L, System.DBNull.Value);
+            var node = account.GetItem<CyviTec.Model.LocateView>(cells.Rows[0]);
+            Assert.Equal((2, (int?)null), (node.Parent, node.lvl));
             Assert.Equal(new[] { "فاکتور فروش", "فاکتور خرید" }, (await ParsianFactorKind.With().FetchList()).Select(k => k.CName));
             Assert.Equal(1, (await ParsianFactorKind.With().Fetch("2")).IO);
             var history = await ParsianHistory.with().GetHistory(1, 1);
             Assert.Equal(("ثبت فاکتور", 2), (history.Comment, history.DocNum));
             Assert.Equal(61, (await ParsianAccSetting.With().Fetch(0)).Response.DisSell_K);
+            Assert.True(await new Database().ExecuteQuery("DELETE FROM tbl_Document"));
+            Assert.Equal(2, await ParsianDocument.With().GetNewDocumentNumber());
         }
     }
 }

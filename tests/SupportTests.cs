@@ -109,6 +109,12 @@ namespace Enterprise.Tests
                 var button = (Button)form.Controls["button"];
                 button.Circeled();
                 Assert.NotNull(button.Region);
+                var digits = new TextBox();
+                digits.OnlyDigits();
+                var keys = new[] { '5', 'a', '\b' }.Select(c => new KeyPressEventArgs(c)).ToList();
+                keys.ForEach(k => typeof(Control).GetMethod("OnKeyPress", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(digits, new object[] { k }));
+                Assert.Equal(new[] { false, true, false }, keys.Select(k => k.Handled));
+                Assert.Null(digits.Region);
                 form.BeginInvoke(new Action(() => form.MyMessageBox("پیام آزمایشی")));
                 return true;
             },

@@ -49,12 +49,12 @@ namespace BravoFen.AccountingEntitiy
             {
                 foreach (var pro in temp.GetProperties())
                 {
-                    // A nullable property takes the raw cell, so DBNull or a value of a different
-                    // type can make Convert.ChangeType throw.
+                    // A nullable property gets null for DBNull, else the cell converted to its
+                    // underlying type.
                     if (IsNullable(pro.PropertyType))
                     {
                         if (pro.Name == column.ColumnName)
-                            pro.SetValue(obj, Convert.ChangeType(dr[column.ColumnName], pro.PropertyType), null);
+                            pro.SetValue(obj, dr[column.ColumnName] == DBNull.Value ? null : Convert.ChangeType(dr[column.ColumnName], Nullable.GetUnderlyingType(pro.PropertyType)), null);
                         else
                             continue;
                     }
@@ -63,9 +63,9 @@ namespace BravoFen.AccountingEntitiy
                         var val = dr[column.ColumnName];
                         if (val == DBNull.Value)
                         {
-                            // A null cell becomes 0 before conversion; for a string property this
-                            // gives "0", not null.
-                            val = 0;
+                            // A null cell becomes the property type's default: 0 for numbers,
+                            // null for a string.
+                            val = pro.PropertyType.IsValueType ? Activator.CreateInstance(pro.PropertyType) : null;
                         }
 
                         if (pro.Name == column.ColumnName)

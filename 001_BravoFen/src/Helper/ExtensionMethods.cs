@@ -169,8 +169,8 @@ namespace BravoFen.Helper
         /// </summary>
         public static void MyMessageBox(this Form form, string message)
         {
-            FrmDialog frmDialog = new FrmDialog("توجه", message, MessageBoxButtons.OK);
-            frmDialog.ShowDialog();
+            using (FrmDialog frmDialog = new FrmDialog("توجه", message, MessageBoxButtons.OK))
+                frmDialog.ShowDialog();
         }
 
         /// <summary>
@@ -179,16 +179,19 @@ namespace BravoFen.Helper
         /// </summary>
         public static void Circeled(this Button button)
         {
-            GraphicsPath graphicsPath = new GraphicsPath();
-            graphicsPath.AddEllipse(1, 1, button.Width - 4, button.Height - 4);
-            button.Region = new Region(graphicsPath);
+            using (GraphicsPath graphicsPath = new GraphicsPath())
+            {
+                graphicsPath.AddEllipse(1, 1, button.Width - 4, button.Height - 4);
+                button.Region = new Region(graphicsPath);
+            }
         }
 
+        /// <summary>
+        /// Swallows every key but digits and Backspace (8).
+        /// </summary>
         public static void OnlyDigits(this TextBox button)
         {
-            GraphicsPath graphicsPath = new GraphicsPath();
-            graphicsPath.AddEllipse(1, 1, button.Width - 4, button.Height - 4);
-            button.Region = new Region(graphicsPath);
+            button.KeyPress += (sender, e) => e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
         }
     }
 }

@@ -84,10 +84,9 @@ namespace BravoFen.Services
             }
             else if (AccConstants.CurrentConnection.SoftwareName == "Sokan")
             {
-                // This branch never checks HasError, so a failed select here still returns as
-                // success.
-                var dt = await Database.With().Select(query);
-                return GetSuccessReturn(dt);
+                db = Database.With();
+                var dt = await db.Select(query);
+                return db.HasError.Length == 0 ? GetSuccessReturn(dt) : GetErrorReturn<DataTable>(0, true, db.HasError);
             }
             else if(AccConstants.CurrentConnection.SoftwareName == "Other")
             {
@@ -128,10 +127,9 @@ namespace BravoFen.Services
             }
             else if (AccConstants.CurrentConnection.SoftwareName == "Sokan")
             {
-                // Failures are not checked here, so the success flag for "Sokan" only reflects
-                // what ExecuteQuery returned.
-                var dt = await Database.With().ExecuteQuery(query);
-                return GetSuccessReturn(dt);
+                db = Database.With();
+                var dt = await db.ExecuteQuery(query);
+                return db.HasError.Length == 0 ? GetSuccessReturn(dt) : GetErrorReturn<bool>(0, true, db.HasError);
             }
             else if(AccConstants.CurrentConnection.SoftwareName == "Other")
             {

@@ -35,7 +35,7 @@ namespace BravoFen.AccountingEntitiy.Parsian
                 var query = "SELECT  max([Sanad_Num])+1 as NewNum  FROM tbl_Document";
                 Database db = new Database();
                 DataTable dtValues = await db.Select(query);
-                if (dtValues.Rows.Count > 0)
+                if (dtValues.Rows.Count > 0 && dtValues.Rows[0]["NewNum"] != DBNull.Value)
                 {
                     return Convert.ToInt32(dtValues.Rows[0]["NewNum"]);
                 }
@@ -44,6 +44,7 @@ namespace BravoFen.AccountingEntitiy.Parsian
             }
             catch (Exception e)
             {
+                LogUtils.WriteException(e.Message, "خطا در حین دریافت شماره سند جدید", "BravoFen");
                 return -1;
             }
         }

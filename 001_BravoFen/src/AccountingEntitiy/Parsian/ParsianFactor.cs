@@ -56,8 +56,8 @@ namespace BravoFen.AccountingEntitiy.Parsian
 
         /// <summary>
         /// Next number is per invoice kind: the highest Factor_Num for that TitleCode plus one, or
-        /// 1 when the kind has none. Any failure, including a non-numeric factorType, returns -1
-        /// instead of throwing.
+        /// 1 when the kind has none. Any failure, including a non-numeric factorType, is logged and
+        /// returns -1 instead of throwing.
         /// </summary>
         public async Task<int> GetNewFactorNum(string factorType)
         {
@@ -75,8 +75,9 @@ namespace BravoFen.AccountingEntitiy.Parsian
                     return 1;
                 }
             }
-            catch
+            catch (Exception e)
             {
+                LogUtils.WriteException(e.Message, "خطا در حین دریافت شماره فاکتور جدید", "BravoFen");
                 return -1;
             }
         }
@@ -137,6 +138,8 @@ namespace BravoFen.AccountingEntitiy.Parsian
                 // invoices built at once can get the same numbers.
                 factor.Factor_Num = await GetNewFactorNum(factorHead.FactorCode);
                 factor.Sanad_Num = await ParsianDocument.With().GetNewDocumentNumber();
+                if (factor.Factor_Num < 0 || factor.Sanad_Num < 0)
+                    throw new Exception("شماره فاکتور یا سند جدید دریافت نشد");
 
 
                 factor.Acc_K = hesab.KolCode;

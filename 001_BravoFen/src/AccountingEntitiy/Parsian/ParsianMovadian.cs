@@ -36,7 +36,6 @@ namespace BravoFen.AccountingEntitiy.Parsian
 
             string query = $@"SELECT  (cast(Acc_T as nvarchar)+ '-' + cast(Acc_M as nvarchar) + '-' + cast(Acc_K as nvarchar)) as AccountCode,
 		HesabName as AccountName,
-		FactorRemain=0,
 		PocketValue=0,
 		[TitleCode],
 		isnull([Factor_Num],0) as FactorNumber,
@@ -120,7 +119,6 @@ namespace BravoFen.AccountingEntitiy.Parsian
 
             string query = $@"SELECT  (cast(VW_FactorList.Acc_T as nvarchar)+ '-' + cast(VW_FactorList.Acc_M as nvarchar) + '-' + cast(VW_FactorList.Acc_K as nvarchar)) as AccountCode,
 	HesabName as AccountName,
-	FactorRemain=0,
 	PocketValue=0,
 	[VW_FactorList].[TitleCode],
 	isnull(VW_FactorList.[Factor_Num],0) as FactorNumber,

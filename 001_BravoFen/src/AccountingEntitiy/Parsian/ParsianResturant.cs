@@ -79,6 +79,8 @@ namespace BravoFen.AccountingEntitiy.Parsian
                 var kind = await ParsianFactorKind.With().Fetch(head.FactorCode);
                 int factorNum = await ParsianFactor.With().GetNewFactorNum(head.FactorCode);
                 int documentNum = await ParsianDocument.With().GetNewDocumentNumber();
+                if (factorNum < 0 || documentNum < 0)
+                    throw new Exception("شماره فاکتور یا سند جدید دریافت نشد");
                 foreach (var row in head.Rows)
                 {
                     var factor = new ParsianFactor

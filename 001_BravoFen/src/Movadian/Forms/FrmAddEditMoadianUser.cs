@@ -158,8 +158,9 @@ namespace BravoFen.Movadian.Forms
             if (CheckValue())
             {
                 var model = (MoadianUserViewModel)moadianUserViewModelBindingSource.DataSource;
-                // A zero _id posts to add (POST). Any other value puts to update/{id} (PUT).
-                var response = await RestApi.With(AccConstants.header).RunService<int>(_id == 0 ? RESTType.POST : RESTType.PUT, AccConstants.ValmeDorAppUrl, _id == 0 ? $"api/Moadian/add" : $"api/Moadian/update/" + _id, model);
+                // A zero or negative _id, a new record, posts to add (POST). A positive one puts to
+                // update/{id} (PUT).
+                var response = await RestApi.With(AccConstants.header).RunService<int>(_id <= 0 ? RESTType.POST : RESTType.PUT, AccConstants.ValmeDorAppUrl, _id <= 0 ? $"api/Moadian/add" : $"api/Moadian/update/" + _id, model);
                 if (!response.HasError)
                 {
                     // The server returns a positive value on success. Zero or less means nothing
@@ -360,10 +361,12 @@ namespace BravoFen.Movadian.Forms
         {
             try
             {
-                System.Diagnostics.Process p = new System.Diagnostics.Process();
-                // The certificate tool is expected next to the application's executable.
-                p.StartInfo.FileName = Application.StartupPath + "\\MSCSRGenerator.exe";
-                p.Start();
+                using (System.Diagnostics.Process p = new System.Diagnostics.Process())
+                {
+                    // The certificate tool is expected next to the application's executable.
+                    p.StartInfo.FileName = Application.StartupPath + "\\MSCSRGenerator.exe";
+                    p.Start();
+                }
             }
             catch
             {
@@ -427,6 +430,7 @@ namespace BravoFen.Movadian.Forms
                                 model.ManagerId = response.FetchData.ID;
                                 model.ManagerName = response.FetchData.FullName;
                                 txtManagerName.Text = response.FetchData.FullName;
+                                btnSetManager.Text = "حذف آشنا";
                                 // Only the in-memory model changes here. Nothing reaches the
                                 // server until Save is pressed.
                                 Toast("تنظیمات را ذخیره کنید");
@@ -448,6 +452,7 @@ namespace BravoFen.Movadian.Forms
                     model.ManagerId = 0;
                     model.ManagerName = "مدیریت با خودم";
                     txtManagerName.Text = "مدیریت با خودم";
+                    btnSetManager.Text = "ثبت آشنا";
                     Toast("تنظیمات را ذخیره کنید");
                 }
             }

@@ -51,7 +51,7 @@ namespace BravoFen.Movadian.Tools
             string mailto = $"mailto:{toEmail}?subject={Uri.EscapeDataString(subject)}&body={Uri.EscapeDataString(body)}";
             try
             {
-                WindowsTools.OpenBrowserLink(mailto);
+                Process.Start(new ProcessStartInfo(mailto) { UseShellExecute = true });
             }
             catch (Exception ex)
             {
