@@ -31,12 +31,15 @@ namespace ValmeDorTest.Forms
         /// </summary>
         private async Task RefreshConnectionAsync()
         {
+            // The waiting notice shows over the message box, and retry is off, until every stage
+            // of this pass is done.
+            lblAsyncTxt.BringToFront();
             lblAsyncTxt.Visible = true;
+            btnRefresh.Enabled = false;
             lblAsyncTxt.Text = "در حال بررسی اتصال به بانک اطلاعاتی صبور باشید";
             // Assigning Text here wipes output from any earlier run before the stage messages are
             // appended.
             lblMessage.Text = Program.movadianModel.MovadianInfo.ClientId + "\n" + Program.movadianModel.MovadianInfo.BaseUrl + "\n";
-            lblAsyncTxt.Visible = false;
 
             if (!haveConnection)
             {
@@ -71,6 +74,8 @@ namespace ValmeDorTest.Forms
                     }
                 }
             }
+            lblAsyncTxt.Visible = false;
+            btnRefresh.Enabled = true;
         }
 
         /// <summary>
