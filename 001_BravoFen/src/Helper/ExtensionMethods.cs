@@ -72,53 +72,53 @@ namespace BravoFen.Helper
         /// </summary>
         public static void AddContextMenu(this RichTextBox rtb)
         {
-            if (!(rtb.ContextMenuStrip != null))
+            if (rtb.ContextMenuStrip == null)
             {
                 ContextMenuStrip contextMenuStrip = new ContextMenuStrip
                 {
                     ShowImageMargin = false
                 };
-                ToolStripMenuItem toolStripMenuItem;
-                contextMenuStrip.Items.Add(toolStripMenuItem = new ToolStripMenuItem("برگرد"));
-                toolStripMenuItem.Click += delegate
+                ToolStripMenuItem undoItem;
+                contextMenuStrip.Items.Add(undoItem = new ToolStripMenuItem("برگرد"));
+                undoItem.Click += delegate
                 {
                     rtb.Undo();
                 };
-                ToolStripMenuItem toolStripMenuItem2;
-                contextMenuStrip.Items.Add(toolStripMenuItem2 = new ToolStripMenuItem("رفرش"));
-                toolStripMenuItem2.Click += delegate
+                ToolStripMenuItem redoItem;
+                contextMenuStrip.Items.Add(redoItem = new ToolStripMenuItem("رفرش"));
+                redoItem.Click += delegate
                 {
                     rtb.Redo();
                 };
                 contextMenuStrip.Items.Add(new ToolStripSeparator());
-                ToolStripMenuItem toolStripMenuItem3;
-                contextMenuStrip.Items.Add(toolStripMenuItem3 = new ToolStripMenuItem("برش"));
-                toolStripMenuItem3.Click += delegate
+                ToolStripMenuItem cutItem;
+                contextMenuStrip.Items.Add(cutItem = new ToolStripMenuItem("برش"));
+                cutItem.Click += delegate
                 {
                     rtb.Cut();
                 };
-                ToolStripMenuItem toolStripMenuItem4;
-                contextMenuStrip.Items.Add(toolStripMenuItem4 = new ToolStripMenuItem("کپی"));
-                toolStripMenuItem4.Click += delegate
+                ToolStripMenuItem copyItem;
+                contextMenuStrip.Items.Add(copyItem = new ToolStripMenuItem("کپی"));
+                copyItem.Click += delegate
                 {
                     rtb.Copy();
                 };
-                ToolStripMenuItem toolStripMenuItem5;
-                contextMenuStrip.Items.Add(toolStripMenuItem5 = new ToolStripMenuItem("چسباندن"));
-                toolStripMenuItem5.Click += delegate
+                ToolStripMenuItem pasteItem;
+                contextMenuStrip.Items.Add(pasteItem = new ToolStripMenuItem("چسباندن"));
+                pasteItem.Click += delegate
                 {
                     rtb.Paste();
                 };
-                ToolStripMenuItem toolStripMenuItem6;
-                contextMenuStrip.Items.Add(toolStripMenuItem6 = new ToolStripMenuItem("حذف"));
-                toolStripMenuItem6.Click += delegate
+                ToolStripMenuItem deleteItem;
+                contextMenuStrip.Items.Add(deleteItem = new ToolStripMenuItem("حذف"));
+                deleteItem.Click += delegate
                 {
                     rtb.SelectedText = "";
                 };
                 contextMenuStrip.Items.Add(new ToolStripSeparator());
-                ToolStripMenuItem toolStripMenuItem7;
-                contextMenuStrip.Items.Add(toolStripMenuItem7 = new ToolStripMenuItem("انتخاب همه"));
-                toolStripMenuItem7.Click += delegate
+                ToolStripMenuItem selectAllItem;
+                contextMenuStrip.Items.Add(selectAllItem = new ToolStripMenuItem("انتخاب همه"));
+                selectAllItem.Click += delegate
                 {
                     rtb.SelectAll();
                 };
@@ -126,15 +126,15 @@ namespace BravoFen.Helper
                 // selection, undo history and clipboard contents change between openings.
                 contextMenuStrip.Opening += delegate
                 {
-                    toolStripMenuItem.Enabled = !rtb.ReadOnly && rtb.CanUndo;
-                    toolStripMenuItem2.Enabled = !rtb.ReadOnly && rtb.CanRedo;
-                    toolStripMenuItem3.Enabled = !rtb.ReadOnly && rtb.SelectionLength > 0;
-                    toolStripMenuItem4.Enabled = rtb.SelectionLength > 0;
-                    toolStripMenuItem5.Enabled = !rtb.ReadOnly && Clipboard.ContainsText();
-                    toolStripMenuItem6.Enabled = !rtb.ReadOnly && rtb.SelectionLength > 0;
+                    undoItem.Enabled = !rtb.ReadOnly && rtb.CanUndo;
+                    redoItem.Enabled = !rtb.ReadOnly && rtb.CanRedo;
+                    cutItem.Enabled = !rtb.ReadOnly && rtb.SelectionLength > 0;
+                    copyItem.Enabled = rtb.SelectionLength > 0;
+                    pasteItem.Enabled = !rtb.ReadOnly && Clipboard.ContainsText();
+                    deleteItem.Enabled = !rtb.ReadOnly && rtb.SelectionLength > 0;
                     // Select-all is disabled on empty text and when everything is already
                     // selected.
-                    toolStripMenuItem7.Enabled = rtb.TextLength > 0 && rtb.SelectionLength < rtb.TextLength;
+                    selectAllItem.Enabled = rtb.TextLength > 0 && rtb.SelectionLength < rtb.TextLength;
                 };
                 rtb.ContextMenuStrip = contextMenuStrip;
             }
@@ -187,11 +187,11 @@ namespace BravoFen.Helper
         }
 
         /// <summary>
-        /// Swallows every key but digits and Backspace (8).
+        /// Swallows every key but digits and Backspace.
         /// </summary>
-        public static void OnlyDigits(this TextBox button)
+        public static void OnlyDigits(this TextBox textBox)
         {
-            button.KeyPress += (sender, e) => e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != 8;
+            textBox.KeyPress += (sender, e) => e.Handled = !char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back;
         }
     }
 }

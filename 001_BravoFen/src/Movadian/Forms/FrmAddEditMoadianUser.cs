@@ -341,9 +341,9 @@ namespace BravoFen.Movadian.Forms
 
         private void txtMobile_KeyPress(object sender, KeyPressEventArgs e)
         {
-            // 8 is Backspace. Every other non-digit key is swallowed, though pasted text still
-            // bypasses this check.
-            if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8)
+            // Every non-digit key but Backspace is swallowed, though pasted text still bypasses
+            // this check.
+            if (!char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
@@ -351,7 +351,7 @@ namespace BravoFen.Movadian.Forms
 
         private void txtTel_KeyPress(object sender, KeyPressEventArgs e)
         {
-            if (!char.IsDigit(e.KeyChar) && e.KeyChar != 8)
+            if (!char.IsDigit(e.KeyChar) && e.KeyChar != (char)Keys.Back)
             {
                 e.Handled = true;
             }
