@@ -713,7 +713,7 @@ namespace BravoFen.Movadian.Forms
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "لیست حافظه های مالیاتی";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.FrmAddEditMoadianUser_FormClosing);
-            this.Load += new System.EventHandler(this.FrmListMoadianUser_Load);
+            this.Load += new System.EventHandler(this.FrmAddEditMoadianUser_Load);
             ((System.ComponentModel.ISupportInitialize)(this.moadianUserViewModelBindingSource)).EndInit();
             this.groupBox1.ResumeLayout(false);
             this.panel1.ResumeLayout(false);

@@ -26,10 +26,10 @@ namespace BravoFen.Movadian.Forms
             // Both events are static, so they hold a reference to this form until FormClosing
             // removes them. Without that, a closed form would keep receiving busy and idle calls
             // on disposed controls.
-            Database.RequestHandler += MyMethod;
-            RestApi.RequestHandler += MyMethod;
+            Database.RequestHandler += ShowRequestProgress;
+            RestApi.RequestHandler += ShowRequestProgress;
         }
-        private async void FrmListMoadianUser_Load(object sender, EventArgs e)
+        private async void FrmAddEditMoadianUser_Load(object sender, EventArgs e)
         {
             List<KeyValue> model = KeyValue.GetEnumShortKeyValue<EConnectedType>();
             comboConnectedType.DisplayMember = "Key";
@@ -123,7 +123,7 @@ namespace BravoFen.Movadian.Forms
         /// The shared request handlers report 1 when a request starts and 0 when it ends. Any other
         /// code leaves the UI unchanged.
         /// </summary>
-        private void MyMethod(int code, string title)
+        private void ShowRequestProgress(int code, string title)
         {
             if (code == 1)
             {
@@ -377,8 +377,8 @@ namespace BravoFen.Movadian.Forms
 
         private void FrmAddEditMoadianUser_FormClosing(object sender, FormClosingEventArgs e)
         {
-            Database.RequestHandler -= MyMethod;
-            RestApi.RequestHandler -= MyMethod;
+            Database.RequestHandler -= ShowRequestProgress;
+            RestApi.RequestHandler -= ShowRequestProgress;
         }
 
         private async void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
