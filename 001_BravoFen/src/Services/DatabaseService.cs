@@ -48,15 +48,15 @@ namespace BravoFen.Services
         /// </summary>
         public async Task<bool> TestConnect(string serverName, string dataBaseName, string user, string password, string softName)
         {
-            var connexel = new ConnectionStringModel(serverName,
+            var connectionModel = new ConnectionStringModel(serverName,
                                                      dataBaseName,
                                                      user,
                                                      password,
                                                      softName);
             if (AccConstants.CurrentConnection.SoftwareName == "Sokan")
-                return await Database.With(connexel.AbslouteConnection).TestConnection();
+                return await Database.With(connectionModel.AbslouteConnection).TestConnection();
             else
-                return await Database.With(connexel.AbslouteConnection).TestConnection();
+                return await Database.With(connectionModel.AbslouteConnection).TestConnection();
         }
         /// <summary>
         /// اجرای یک دستور و برگرداندن یک جدول به عنوان نتیجه
@@ -115,10 +115,10 @@ namespace BravoFen.Services
             if (AccConstants.CurrentConnection.SoftwareName == "Parsian")
             {
                 db = new Database(_con);
-                var dt = await db.ExecuteQuery(query);
+                var done = await db.ExecuteQuery(query);
                 if (db.HasError.Length == 0)
                 {
-                    return GetSuccessReturn(dt);
+                    return GetSuccessReturn(done);
                 }
                 else
                 {
@@ -128,16 +128,16 @@ namespace BravoFen.Services
             else if (AccConstants.CurrentConnection.SoftwareName == "Sokan")
             {
                 db = Database.With();
-                var dt = await db.ExecuteQuery(query);
-                return db.HasError.Length == 0 ? GetSuccessReturn(dt) : GetErrorReturn<bool>(0, true, db.HasError);
+                var done = await db.ExecuteQuery(query);
+                return db.HasError.Length == 0 ? GetSuccessReturn(done) : GetErrorReturn<bool>(0, true, db.HasError);
             }
             else if(AccConstants.CurrentConnection.SoftwareName == "Other")
             {
                 db = new Database(_con);
-                var dt = await db.ExecuteQuery(query);
+                var done = await db.ExecuteQuery(query);
                 if (db.HasError.Length == 0)
                 {
-                    return GetSuccessReturn(dt);
+                    return GetSuccessReturn(done);
                 }
                 else
                 {

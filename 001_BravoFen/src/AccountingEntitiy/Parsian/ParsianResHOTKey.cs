@@ -19,9 +19,9 @@ namespace BravoFen.AccountingEntitiy.Parsian
         public async Task<List<ParsianResHOTKey>> GetResHOTKeis()
         {
             List<ParsianResHOTKey> objectList = new List<ParsianResHOTKey>();
-            ParsianResHOTKey sRestComment = new ParsianResHOTKey();
+            ParsianResHOTKey sResHOTKey = new ParsianResHOTKey();
             Database db = new Database();
-            var sql = sRestComment.SearchSQL();
+            var sql = sResHOTKey.SearchSQL();
             System.Data.DataTable dt = await db.Select(sql);
             foreach (System.Data.DataRow r in dt.Rows)
             {

@@ -3,7 +3,7 @@ namespace BravoFen.Domains.Resturant
     /// <summary>
     /// کامنت
     /// </summary>
-    public class ResturantComment : Entity<ResturantCategoryTab>
+    public class ResturantComment : Entity<ResturantComment>
     {
         /// <summary>
         /// Free text of the comment; null until assigned.
