@@ -39,7 +39,7 @@ namespace BravoFen.Mapper
                 Features = "",
                 Brand = "",
                 Country = StringUtils.SafeFarsiStr(item.Country),
-                Active = (short)(item.IsActive != false ? 1 : 0),
+                Active = (short)(item.IsActive ? 1 : 0),
                 PrinterName = item.CPrinter == "0" ? null : item.CPrinter
             };
             return result;

@@ -50,7 +50,7 @@ namespace CyviTec.Model
             List<KeyValue> lst = new List<KeyValue>();
             foreach(var item in Enum.GetValues(typeof(T)))
             {
-                string key = CyviTec.Helper.EnumHelper.GetEnumDescription((Enum)((item)));
+                string key = CyviTec.Helper.EnumHelper.GetEnumDescription((Enum)item);
                 KeyValue kv = new KeyValue(key,Convert.ToInt16(item));
                 lst.Add(kv);
             }
@@ -66,7 +66,7 @@ namespace CyviTec.Model
             List<KeyValue> lst = new List<KeyValue>();
             foreach (var item in Enum.GetValues(typeof(T)))
             {
-                string key = CyviTec.Helper.EnumHelper.GetEnumDescription((Enum)((item)));
+                string key = CyviTec.Helper.EnumHelper.GetEnumDescription((Enum)item);
                 KeyValue kv = new KeyValue(key, Convert.ToInt32(item));
                 lst.Add(kv);
             }
@@ -81,7 +81,7 @@ namespace CyviTec.Model
             List<KeyValue> lst = new List<KeyValue>();
             foreach (var item in Enum.GetValues(typeof(T)))
             {
-                string key = CyviTec.Helper.EnumHelper.GetEnumDescription((Enum)((item)));
+                string key = CyviTec.Helper.EnumHelper.GetEnumDescription((Enum)item);
                 KeyValue kv = new KeyValue(key, Convert.ToInt16(item));
                 lst.Add(kv);
             }

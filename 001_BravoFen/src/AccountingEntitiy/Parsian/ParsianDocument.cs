@@ -57,7 +57,7 @@ namespace BravoFen.AccountingEntitiy.Parsian
         {
 
             var sum = factors.Sum(x => (x.Price * (double)x.Tedad));
-            var factor = factors.ToList()[0];
+            var factor = factors[0];
 
             var query = "";
 

@@ -177,7 +177,7 @@ namespace BravoFen.AccountingEntitiy.Parsian
                 factor.IO = fark.IO;
                 factor.FactorKind = fark.FactorKind;
 
-                factor.FactorComment = "زیر بازار -" + (factorHead.Comment.NormalizePersianNumber());
+                factor.FactorComment = "زیر بازار -" + factorHead.Comment.NormalizePersianNumber();
 
                 foreach (var item in factorRows)
                 {
@@ -189,7 +189,7 @@ namespace BravoFen.AccountingEntitiy.Parsian
                     factor.Price = Convert.ToDouble(item.Price);
                     factor.GoodsDiscont = Convert.ToDouble(item.Discount);
                     factor.StrhCode = Convert.ToInt32(factorHead.StrhCode);
-                    factor.StrhCodeDest = Convert.ToInt32(1);
+                    factor.StrhCodeDest = 1;
                     factor.GoodsComment = item.Comment.NormalizePersianNumber();
                     try
                     {

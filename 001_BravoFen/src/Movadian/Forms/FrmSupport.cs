@@ -22,7 +22,7 @@ namespace BravoFen.Movadian.Forms
             lblversion.Text = WindowsTools.GetVersion();
             // The version is awaited in the async void Load handler, so lblDbVersion stays empty
             // until the lookup finishes while the form is already visible.
-            lblDbVersion.Text = (await WindowsTools.GetDbVersion());
+            lblDbVersion.Text = await WindowsTools.GetDbVersion();
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)

@@ -66,12 +66,12 @@ namespace BravoFen.Movadian.Tools
         {
             var database = new Database(new ConnectionStringModel(".\\MOADIANEXPRESS", "Account", "sa", "YOUR_DB_PASSWORD").Builder());
             var q = @"SELECT   [Serial],[versionNo],[versionDescription],[active],[updateDateTime]    from [dbo].[databaseVersion]";
-            var exQuery1 = await database.Select(q);
-            if (exQuery1.Rows.Count > 0)
+            var versions = await database.Select(q);
+            if (versions.Rows.Count > 0)
             {
                 try
                 {
-                    return $"نسخه دیتابیس:" + exQuery1.Rows[0][1].ToString();
+                    return $"نسخه دیتابیس:" + versions.Rows[0][1].ToString();
                 }
                 catch (Exception)
                 {
