@@ -51,8 +51,7 @@ namespace BravoFen.AccountingEntitiy.Parsian
 
         /// <summary>
         /// Parses "tafsili-moeen-kol" into its three parts. An empty part comes from a doubled dash
-        /// and marks the next part as negative, so "5--3-1" gives tafsili -3, moeen... no: it gives
-        /// tafsili 5, moeen -3, kol 1.
+        /// and marks the next part as negative, so "5--3-1" gives tafsili 5, moeen -3, kol 1.
         /// </summary>
         public ParsianAccount HesabSplitter(string HCode)
         {

@@ -9,7 +9,7 @@ namespace BravoFen.AccountingEntitiy.Parsian
     /// </summary>
     public class ParsianHistory : DAL.tbl_History
     {
-        public static ParsianHistory @with()
+        public static ParsianHistory with()
         {
             return new ParsianHistory();
         }
